@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -133,24 +134,35 @@ namespace ASP
         private void BuildSaveItemTemplate(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(BuildLiteral(Indent(43) + Indent(40)));
+            parser.AddParsedSubObject(BuildLiteral(Indent(43)));
+            parser.AddParsedSubObject(BuildCommandButton("btnEdit", "Edit", "Edit"));
+            parser.AddParsedSubObject(BuildLiteral(Indent(40)));
         }
 
         private void BuildSaveEditTemplate(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(BuildLiteral(Indent(44) + Indent(40)));
+            parser.AddParsedSubObject(BuildLiteral(Indent(44)));
+            parser.AddParsedSubObject(BuildCommandButton("btnUpdate", "Update", "Update"));
+            parser.AddParsedSubObject(BuildCommandButton("btnCancel", "Cancel", "Cancel"));
+            parser.AddParsedSubObject(BuildLiteral(Indent(40)));
         }
 
-        private Button BuildAddButton()
+        private Button BuildCommandButton(string id, string text, string commandName)
         {
             Button btn = new Button();
             btn.TemplateControl = this;
             btn.ApplyStyleSheetSkin(this);
-            btn.ID = "btnAdd";
-            btn.Text = "Save";
-            btn.CommandName = "insert";
+            btn.ID = id;
+            btn.Text = text;
+            btn.CommandName = commandName;
             return btn;
+        }
+
+        private Button BuildAddButton()
+        {
+            btnAdd = BuildCommandButton("btnAdd", "Save", "insert");
+            return btnAdd;
         }
 
         private void BuildSaveFooterTemplate(Control container)
@@ -171,6 +183,60 @@ namespace ASP
             field.FooterStyle.Font.Size = FontUnit.XXSmall;
             field.HeaderStyle.Width = Unit.Percentage(15);
             return field;
+        }
+
+        private BoundField BuildReadOnlyField(string headerText, string dataField)
+        {
+            BoundField field = new BoundField();
+            field.HeaderText = headerText;
+            field.DataField = dataField;
+            field.ReadOnly = true;
+            return field;
+        }
+
+        private BoundField __BuildControl__control256()
+        {
+            return BuildReadOnlyField("Reporter ID", "reporter_id");
+        }
+
+        private BoundField __BuildControl__control264()
+        {
+            return BuildReadOnlyField("Centre", "ctnm");
+        }
+
+        private BoundField __BuildControl__control272()
+        {
+            return BuildReadOnlyField("Ward No.", "wardno");
+        }
+
+        private void __BuildControl__control282(Control container)
+        {
+            IParserAccessor parser = container;
+            parser.AddParsedSubObject(BuildLiteral(Indent(44)));
+            TextBox box = new TextBox();
+            box.TemplateControl = this;
+            box.ApplyStyleSheetSkin(this);
+            box.ID = "txtholdingnoedit";
+            box.MaxLength = 245;
+            box.Attributes["style"] = "width: 60px;";
+            box.DataBinding += delegate
+            {
+                box.Text = Convert.ToString(Eval("holdingno"), CultureInfo.CurrentCulture);
+            };
+            parser.AddParsedSubObject(box);
+        }
+
+        private DataBoundLiteralControl __BuildControl__control286()
+        {
+            DataBoundLiteralControl literal = new DataBoundLiteralControl(2, 1);
+            literal.TemplateControl = this;
+            literal.SetStaticString(0, Indent(44));
+            literal.SetStaticString(1, Indent(40));
+            literal.DataBinding += delegate
+            {
+                literal.SetDataBoundString(0, HttpUtility.HtmlEncode(Convert.ToString(Eval("holdingno"), CultureInfo.CurrentCulture)));
+            };
+            return literal;
         }
 
         private void BuildGridColumns(DataControlFieldCollection columns)

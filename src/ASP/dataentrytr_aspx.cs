@@ -409,10 +409,9 @@ namespace ASP {
             // In the edit row the date is filled only when a data item is present, so Eval is
             // never called without one.
             if ((this.Page.GetDataItem() != null)) {
-                // "{0:d}" is the current culture's short date pattern, which need not match the
-                // "dd/MM/yyyy" the calendar writes; under a month-first culture, 5 March shows as
-                // 3/5/2024 while the popup writes 05/03/2024.
-                target.Text = System.Convert.ToString(this.Eval("date_col", "{0:d}"), System.Globalization.CultureInfo.CurrentCulture);
+                // "{0:dd/MM/yyyy}" matches what the calendar writes and the item view shows, so
+                // 5 March shows as 05/03/2024 whatever the culture.
+                target.Text = System.Convert.ToString(this.Eval("date_col", "{0:dd/MM/yyyy}"), System.Globalization.CultureInfo.CurrentCulture);
             }
         }
         

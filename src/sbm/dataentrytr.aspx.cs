@@ -8,6 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
+using MySqlConnector;
 using sbm;
 
 namespace sbm
@@ -43,12 +44,10 @@ namespace sbm
            
                 if (!IsPostBack)
                 {
-          
-                     bindTRTrafficCollFrQry();
-                            
-
                     ViewState["scflag"] = 0;
                     TxtYearSearch.Text = DateTime.Now.ToString("yyyy");
+
+                     bindTRTrafficCollFrQry();
                  }
             }
 
@@ -209,7 +208,8 @@ namespace sbm
         }
         protected void grdVwTRData_RowCommand(object sender, GridViewCommandEventArgs e)
         {
-
+            if (e.CommandName == "insert")
+                btnAdd_Click(sender, e);
 
         }
 
@@ -239,7 +239,7 @@ namespace sbm
 
 
                 String ctnm = grdVwTRData.Rows[e.NewEditIndex].Cells[1].Text.ToString();
-                String scid = grdVwTRData.Rows[e.NewEditIndex].Cells[3].Text.ToString();
+                String scid = grdVwTRData.Rows[e.NewEditIndex].Cells[0].Text.ToString();
                 hidReporterID.Value = scid;
 
 
@@ -264,6 +264,15 @@ namespace sbm
                    
                     grdVwTRData.EditIndex = e.NewEditIndex;
 
+                    if (ctnm == "A")
+                    {
+                        ViewState["scflag"] = 1;
+                        
+                    }
+
+
+                    bindTRTrafficCollFrQry();
+
                     if (ctnm == "T")
                     {
                      
@@ -278,16 +287,6 @@ namespace sbm
                             ddlwastgien.SelectedIndex = -1;
 
                     }
-
-
-                    if (ctnm == "A")
-                    {
-                        ViewState["scflag"] = 1;
-                        
-                    }
-
-
-                    bindTRTrafficCollFrQry();
 
 
                 }
@@ -321,7 +320,7 @@ namespace sbm
 
 
                 String wdno = grdVwTRData.Rows[e.RowIndex].Cells[2].Text.ToString();
-                String scid = grdVwTRData.Rows[e.RowIndex].Cells[3].Text.ToString();
+                String scid = grdVwTRData.Rows[e.RowIndex].Cells[0].Text.ToString();
 
 
                  ctnm = grdVwTRData.Rows[e.RowIndex].Cells[1].Text.ToString();
@@ -434,10 +433,38 @@ namespace sbm
             }
         }
 
+        private string getCentreRowsSQL(string ctnm, string yr, string mon)
+        {
+            int year = Convert.ToInt32(yr);
+            return "select * from tbl_trtrafficcoll_b_trn where ctnm='" + ctnm + "' and yr=" + year + " and mnthyr='" + year.ToString("0000") + "-" + Convert.ToInt32(mon).ToString("00") + "'";
+        }
+
+        public string getTrafficSQLFn(string yr, string mon)
+        {
+            return getCentreRowsSQL("T", yr, mon);
+        }
+
+        public string getAdmCentreSQLFn(string yr, string mon)
+        {
+            return getCentreRowsSQL("A", yr, mon);
+        }
+
+        public string getCommunityReportingCentreSQLFn(string yr, string mon)
+        {
+            return getCentreRowsSQL("R", yr, mon);
+        }
+
+        public string LocalDateTime(object value)
+        {
+            return Convert.ToString(value).Trim();
+        }
+
 
 
         public void updwstgivenamt(String repid,int yr)
         {
+            ObjSBMCore.executeQueryForTrans("insert into tbl_trtrafficcoll_b(reporter_id,yr,wstgivenamt) select @repid,@yr,count(*) from tbl_trtrafficcoll_b_trn where reporter_id=@repid and yr=@yr and wstcoll='Y' on duplicate key update wstgivenamt=values(wstgivenamt)",
+                new MySqlParameter("@repid", repid), new MySqlParameter("@yr", yr));
         }
 
         protected void grdVwTRData_RowCancelingEdit(object sender, GridViewCancelEditEventArgs e)
