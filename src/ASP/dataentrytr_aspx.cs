@@ -410,7 +410,7 @@ namespace ASP {
             // never called without one.
             if ((this.Page.GetDataItem() != null)) {
                 // "{0:dd/MM/yyyy}" matches what the calendar writes and the item view shows, so
-                // 5 March shows as 05/03/2024 whatever the culture.
+                // 5 March shows as 05/03/2024 in the box as in the popup.
                 target.Text = System.Convert.ToString(this.Eval("date_col", "{0:dd/MM/yyyy}"), System.Globalization.CultureInfo.CurrentCulture);
             }
         }
