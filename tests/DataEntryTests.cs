@@ -17,10 +17,9 @@ namespace tests
         public void CentreSqlSelectsThatCentresRowsForTheYearAndMonth(string centre)
         {
             Db.Exec("delete from tbl_trtrafficcoll_b_trn where yr in (2030,2031)");
-            foreach (string row in new[] { "T2031-03", "A2031-03", "R2031-03", centre + "2031-04", centre + "2030-03" })
-                Db.Exec("insert into tbl_trtrafficcoll_b_trn(reporter_id,ctnm,yr,mnthyr) values('c',@p0,@p1,@p2)",
-                    row.Substring(0, 1), row.Substring(1, 4), row.Substring(1));
-            Db.Exec("update tbl_trtrafficcoll_b_trn set yr=2031 where mnthyr='2030-03'");
+            // ctnm, yr, mnthyr: this centre's row of March 2031 and the rows that must stay out.
+            foreach (string row in new[] { "T 2031 2031-03", "A 2031 2031-03", "R 2031 2031-03", centre + " 2031 2031-04", centre + " 2030 2031-03" })
+                Db.Exec("insert into tbl_trtrafficcoll_b_trn(reporter_id,ctnm,yr,mnthyr) values('c',@p0,@p1,@p2)", row.Split(' '));
 
             DataTable rows = Db.Query(new dataentrytr().getCenterSQL(centre, "2031", "3"));
 
