@@ -33,22 +33,29 @@ namespace tests
         }
 
         [Fact]
-        public void SavedRecordQueryCoversTheQuartersMonths()
+        public void SavedRecordQueryHandsTheQuartersWhereClauseToTheStatusFunctions()
         {
             string status = "unchanged";
             new dataentrytr().get_SavedRecord("3", "2024", "r1", ref status);
-            Assert.Contains("reporterid='r1' and quarter(curdate())+2=3 and crqtr=3", status);
-            Assert.Contains("concat(2024,'/06/15')", status);
             Assert.StartsWith("select ';N;N;N;N;N;N;N;N;N;N;N;Y;", status);
+            Assert.Equal("T2024reporterid='r1' and quarter(curdate())+2=3 and crqtr=3 and mnthyr in(date_format(date_sub(concat(2024,'/06/15'),INTERVAL 2 month),'%Y-%m'),"
+                + "date_format(date_sub(concat(2024,'/06/15'),INTERVAL 1 month),'%Y-%m'),date_format(concat(2024,'/06/15'),'%Y-%m'))", TrafficStatusArguments(status));
 
             new dataentrytr().get_SavedRecord("4", "2024", "r1", ref status);
-            Assert.Contains("crqtr=4", status);
-            Assert.Contains("concat(2024,'/09/15')", status);
             Assert.StartsWith("select ';N;N;N;N;N;N;N;N;N;N;N;N;Y;", status);
+            Assert.Contains("crqtr=4 and mnthyr in(date_format(date_sub(concat(2024,'/09/15'),INTERVAL 2 month),'%Y-%m')", TrafficStatusArguments(status));
 
             string other = "unchanged";
             new dataentrytr().get_SavedRecord("1", "2024", "r1", ref other);
             Assert.Equal("unchanged", other);
+        }
+
+        // The status functions belong to the larger application: concat takes their place, so MariaDB
+        // parses the query and gives back what the traffic centre's status function would be handed.
+        static string TrafficStatusArguments(string status)
+        {
+            DataTable rows = Db.Query(status.Replace("`fnPriorDataStatus`", "concat").Replace("`fngetDataDyed`", "concat"));
+            return rows.Rows[1]["resultMST"].ToString();
         }
     }
 

@@ -79,6 +79,8 @@ namespace sbm
                 string wherestr = "  yr=" + Convert.ToInt32(TxtYearSearch.Text) + " and  upper(ltrim(rtrim(reporter_id)))=upper(craess('" + sqlEsc(Session["LoginID"].ToString()) + "'))";
 
                 dt = getTRTrfCollDTFromQry(wherestr);
+                if (dt == null)
+                    return;
 
 
                     if (dt.Rows.Count == 0)
@@ -524,7 +526,7 @@ namespace sbm
         {
             if (qtr == "3")
             {
-                string wherestr = "reporterid='" + repid + "' and quarter(curdate())+2=3 and crqtr=3 and mnthyr in(date_format(date_sub(concat(" + yr + ",'/06/15'),INTERVAL 2 month),'%Y-%m'),date_format(date_sub(concat(" + yr + ",'/06/15'),INTERVAL 1 month),'%Y-%m'),date_format(concat(" + yr + ",'/06/15'),'%Y-%m'))";
+                string wherestr = sqlEsc("reporterid='" + repid + "' and quarter(curdate())+2=3 and crqtr=3 and mnthyr in(date_format(date_sub(concat(" + yr + ",'/06/15'),INTERVAL 2 month),'%Y-%m'),date_format(date_sub(concat(" + yr + ",'/06/15'),INTERVAL 1 month),'%Y-%m'),date_format(concat(" + yr + ",'/06/15'),'%Y-%m'))");
                 string str = "select ';N;N;N;N;N;N;N;N;N;N;N;Y;N;N;N;N;N;N;N;N;N;N;N;N;N;N;N;' as resultMST,`fngetDataDyed`('ra',null,0,'Y',0) as dyedresult from dual union "
                             + "select `fnPriorDataStatus`('T','" + yr + "', '" + wherestr + "') as resultMST,`fngetDataDyed`('rat','" + yr + "', '" + wherestr + "') as dyedresult from dual union "
                             + "select `fnPriorDataStatus`('A','" + yr + "', '" + wherestr + "') as resultMST,`fngetDataDyed`('raa','" + yr + "', '" + wherestr + "') as dyedresult from dual union "
@@ -535,7 +537,7 @@ namespace sbm
             }
             else if (qtr == "4")
             {
-                string wherestr = "reporterid='" + repid + "' and quarter(curdate())+2=4 and crqtr=4 and mnthyr in(date_format(date_sub(concat(" + yr + ",'/09/15'),INTERVAL 2 month),'%Y-%m'),date_format(date_sub(concat(" + yr + ",'/09/15'),INTERVAL 1 month),'%Y-%m'),date_format(concat(" + yr + ",'/09/15'),'%Y-%m'))";
+                string wherestr = sqlEsc("reporterid='" + repid + "' and quarter(curdate())+2=4 and crqtr=4 and mnthyr in(date_format(date_sub(concat(" + yr + ",'/09/15'),INTERVAL 2 month),'%Y-%m'),date_format(date_sub(concat(" + yr + ",'/09/15'),INTERVAL 1 month),'%Y-%m'),date_format(concat(" + yr + ",'/09/15'),'%Y-%m'))");
                 string str = "select ';N;N;N;N;N;N;N;N;N;N;N;N;Y;N;N;N;N;N;N;N;N;N;N;N;N;N;N;' as resultMST,`fngetDataDyed`('ra',null,0,'Y',0) as dyedresult from dual union "
                             + "select `fnPriorDataStatus`('T','" + yr + "', '" + wherestr + "') as resultMST,`fngetDataDyed`('rat','" + yr + "', '" + wherestr + "') as dyedresult from dual union "
                             + "select `fnPriorDataStatus`('A','" + yr + "', '" + wherestr + "') as resultMST,`fngetDataDyed`('raa','" + yr + "', '" + wherestr + "') as dyedresult from dual union "
