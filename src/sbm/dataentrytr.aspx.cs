@@ -147,9 +147,9 @@ namespace sbm
                         }
                         else if (ds2 != null && ds2.Tables[0].Rows.Count != 0)
                         {
-                             string ch1 = ds2.Tables[0].Rows[0]["wstcoll"].ToString();
+                             string wstcoll = ds2.Tables[0].Rows[0]["wstcoll"].ToString();
 
-                            if (ch1 == "" || ch1 == null || ch1 == "N" || ch1=="nd")
+                            if (wstcoll == "" || wstcoll == null || wstcoll == "N" || wstcoll=="nd")
                                 btnAdd.Visible = true;
                             else
                                 btnAdd.Visible = false;
@@ -241,18 +241,18 @@ namespace sbm
 
 
                 String ctnm = grdVwTRData.Rows[e.NewEditIndex].Cells[1].Text.ToString();
-                String scid = grdVwTRData.Rows[e.NewEditIndex].Cells[0].Text.ToString();
-                hidReporterID.Value = scid;
+                String repid = grdVwTRData.Rows[e.NewEditIndex].Cells[0].Text.ToString();
+                hidReporterID.Value = repid;
 
 
                 string strsql;
                 if (ctnm == "T")
                 {
-                    strsql = "Select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(scid) + "'   and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr + " and finyear=fnFinYearID()";
+                    strsql = "Select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(repid) + "'   and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr + " and finyear=fnFinYearID()";
                 }
                 else
                 {
-                    strsql = "Select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(scid) + "'   and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr + " and finyear=fnFinYearID()";
+                    strsql = "Select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(repid) + "'   and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr + " and finyear=fnFinYearID()";
                 }
 
 
@@ -279,14 +279,14 @@ namespace sbm
                     {
                      
 
-                        DropDownList ddlwastgien = ((DropDownList)grdVwTRData.Rows[e.NewEditIndex].FindControl("ddlwastegivenedit"));
+                        DropDownList ddlwastegivenedit = ((DropDownList)grdVwTRData.Rows[e.NewEditIndex].FindControl("ddlwastegivenedit"));
 
                         if (dt1.Rows[0]["wstcoll"].ToString() == "Y")
-                            ddlwastgien.SelectedValue = "Yes";
+                            ddlwastegivenedit.SelectedValue = "Yes";
                         if (dt1.Rows[0]["wstcoll"].ToString() == "N")
-                            ddlwastgien.SelectedValue = "No";
+                            ddlwastegivenedit.SelectedValue = "No";
                         if (dt1.Rows[0]["wstcoll"].ToString() == "nd" ||dt1.Rows[0]["wstcoll"].ToString() == "" )
-                            ddlwastgien.SelectedIndex = -1;
+                            ddlwastegivenedit.SelectedIndex = -1;
 
                     }
 
@@ -322,14 +322,14 @@ namespace sbm
 
 
                 String wdno = grdVwTRData.Rows[e.RowIndex].Cells[2].Text.ToString();
-                String scid = grdVwTRData.Rows[e.RowIndex].Cells[0].Text.ToString();
+                String repid = grdVwTRData.Rows[e.RowIndex].Cells[0].Text.ToString();
 
 
                  ctnm = grdVwTRData.Rows[e.RowIndex].Cells[1].Text.ToString();
 
 
 
-                 DropDownList ddlwastegive = ((DropDownList)grdVwTRData.Rows[e.RowIndex].FindControl("ddlwastegivenedit"));
+                 DropDownList ddlwastegivenedit = ((DropDownList)grdVwTRData.Rows[e.RowIndex].FindControl("ddlwastegivenedit"));
                 
                
                 string sqlStrr;
@@ -337,11 +337,11 @@ namespace sbm
 
                 if (ctnm == "T")
                 {
-                    sqlStrr = "select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(scid) + "'  and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr;
+                    sqlStrr = "select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(repid) + "'  and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr;
                 }
                 else
                 {
-                    sqlStrr = "select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(scid) + "' and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr;
+                    sqlStrr = "select * from tbl_trtrafficcoll_b_trn where reporter_id='" + sqlEsc(repid) + "' and fnCenterCorpCode(corp_code)=" + corpcode + " and yr=" + yr;
                 }
 
 
@@ -352,9 +352,9 @@ namespace sbm
                 if (ds1 != null && ds1.Tables[0].Rows.Count > 0)
                 {
                     if (ctnm == "T")
-                        updstr = "update tbl_trtrafficcoll_b_trn set wstcoll='" + ddlwastegive.SelectedValue.Substring(0, 1) + "',user_agent='" + sqlEsc(Request.UserAgent) + "' where reporter_id='" + sqlEsc(scid) + "' and finyear=fnFinYearID()";
+                        updstr = "update tbl_trtrafficcoll_b_trn set wstcoll='" + ddlwastegivenedit.SelectedValue.Substring(0, 1) + "',user_agent='" + sqlEsc(Request.UserAgent) + "' where reporter_id='" + sqlEsc(repid) + "' and finyear=fnFinYearID()";
                     else
-                        updstr = "update tbl_trtrafficcoll_b_trn set wstcoll='" + ddlwastegive.SelectedValue.Substring(0, 1) + "',user_agent='" + sqlEsc(Request.UserAgent) + "' where reporter_id='" + sqlEsc(scid) + "' and finyear=fnFinYearID()";
+                        updstr = "update tbl_trtrafficcoll_b_trn set wstcoll='" + ddlwastegivenedit.SelectedValue.Substring(0, 1) + "',user_agent='" + sqlEsc(Request.UserAgent) + "' where reporter_id='" + sqlEsc(repid) + "' and finyear=fnFinYearID()";
 
 
 
@@ -380,7 +380,7 @@ namespace sbm
                 {
                     string strsqlins;
                         strsqlins = "insert into tbl_trtrafficcoll_b_trn(reporter_id,wardnum,wstcoll,upd_by,yr,mnthyr,upd_by_type,user_agent,finyear)"
-                            + " values('" + sqlEsc(scid) + "'," + Convert.ToInt32(wdno) + ",'" + ddlwastegive.SelectedItem.ToString().Substring(0, 1) + "','" + sqlEsc(Session["LoginID"].ToString()) + "',"
+                            + " values('" + sqlEsc(repid) + "'," + Convert.ToInt32(wdno) + ",'" + ddlwastegivenedit.SelectedItem.ToString().Substring(0, 1) + "','" + sqlEsc(Session["LoginID"].ToString()) + "',"
                             + yr + ",date_format(now(),'%Y-%m'),'" + Session["usertype"].ToString() + "','" + sqlEsc(Request.UserAgent) + "',fnFinYearID())";
 
 
@@ -489,7 +489,7 @@ namespace sbm
                 int yr = Convert.ToInt32(TxtYearSearch.Text);
 
                 string userId = Session["LoginID"].ToString();
-                string scnm = grdVwTRData.FooterRow.Cells[1].Text;
+                string ctnm = grdVwTRData.FooterRow.Cells[1].Text;
 
                 string idno = grdVwTRData.FooterRow.Cells[5].Text;
 
@@ -498,7 +498,7 @@ namespace sbm
 
                 string strsql = "";
 
-                if (scnm == "T")
+                if (ctnm == "T")
                 {
                   strsql = @"insert into tbl_trtrafficcoll_b_trn(reporter_id,yr,mnthyr,wardnum,wstcoll,upd_by,user_agent,upd_by_type,finyear)"
                           + @"values('" + sqlEsc(userId) + "'," + yr + ",date_format(now(),'%Y-%m'),'" + sqlEsc(idno) + "','" + ddlwastegiven.SelectedValue.Substring(0, 1) + "','" + sqlEsc(userId) + "','" + sqlEsc(Request.UserAgent) + "','" + Session["usertype"].ToString() + "',fnFinYearID())";
