@@ -240,8 +240,8 @@ namespace sbm
                 }
 
 
-                String ctnm = grdVwTRData.Rows[e.NewEditIndex].Cells[1].Text.ToString();
-                String repid = grdVwTRData.Rows[e.NewEditIndex].Cells[0].Text.ToString();
+                String ctnm = grdVwTRData.Rows[e.NewEditIndex].Cells[1].Text;
+                String repid = grdVwTRData.Rows[e.NewEditIndex].Cells[0].Text;
                 hidReporterID.Value = repid;
 
 
@@ -321,11 +321,11 @@ namespace sbm
 
 
 
-                String wdno = grdVwTRData.Rows[e.RowIndex].Cells[2].Text.ToString();
-                String repid = grdVwTRData.Rows[e.RowIndex].Cells[0].Text.ToString();
+                String wdno = grdVwTRData.Rows[e.RowIndex].Cells[2].Text;
+                String repid = grdVwTRData.Rows[e.RowIndex].Cells[0].Text;
 
 
-                 ctnm = grdVwTRData.Rows[e.RowIndex].Cells[1].Text.ToString();
+                 ctnm = grdVwTRData.Rows[e.RowIndex].Cells[1].Text;
 
 
 
